@@ -669,7 +669,11 @@ namespace GObject {
 		[Version("2.28")]
 		public static void ClearObject(GObject.Object objectPtr) 
 		{
-			GObject.Internal.Functions.ClearObject(objectPtr.Handle.DangerousGetHandle());
+			// g_clear_object takes the address of the pointer and drops the reference that the
+			// wrapper holds, so the handle is marked invalid first and never releases it again.
+			var __objectPtr = objectPtr.Handle.DangerousGetHandle();
+			objectPtr.Handle.SetHandleAsInvalid();
+			GObject.Internal.Functions.ClearObject(ref __objectPtr);
 		}
 
 		/// <summary>

@@ -100,4 +100,60 @@ namespace GObject.Internal
 			throw new Exception("UnownedHandle must not be freed");
 		}
 	}
+
+	/// <summary>
+	/// The native GEnumClass, field by field.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
+	public struct EnumClassData
+	{
+		public TypeClassData GTypeClass;
+		public int Minimum;
+		public int Maximum;
+		public uint NValues;
+		public IntPtr Values;
+	}
+
+	public abstract class EnumClassHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => this.handle == IntPtr.Zero;
+
+		protected EnumClassHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+		{ }
+	}
+
+	public class EnumClassUnownedHandle : EnumClassHandle
+	{
+		internal EnumClassUnownedHandle() : base(false)
+		{ }
+
+		public EnumClassUnownedHandle(IntPtr ptr) : base(false)
+		{
+			SetHandle(ptr);
+		}
+
+		/// <summary>
+		/// Gets a owned copy of the EnumClassUnownedHandle
+		/// </summary>
+		public EnumClassOwnedHandle Copy()
+		{
+			var size = Marshal.SizeOf<EnumClassData>();
+			var data = GLib.Functions.Memdup2(this.handle, (UIntPtr)size);
+
+			return new EnumClassOwnedHandle(data);
+		}
+
+		protected override bool ReleaseHandle()
+		{
+			throw new Exception("UnownedHandle must not be freed");
+		}
+	}
+
+	public abstract class EnumClassArrayHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => this.handle == IntPtr.Zero;
+
+		protected EnumClassArrayHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+		{ }
+	}
 }

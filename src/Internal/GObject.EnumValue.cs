@@ -236,4 +236,23 @@ namespace GObject.Internal
 			throw new Exception("UnownedHandle must not be freed");
 		}
 	}
+
+	/// <summary>
+	/// The native GEnumValue, field by field.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
+	public struct EnumValueData
+	{
+		public int Value;
+		public IntPtr ValueName;
+		public IntPtr ValueNick;
+	}
+
+	public abstract class EnumValueArrayHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => this.handle == IntPtr.Zero;
+
+		protected EnumValueArrayHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+		{ }
+	}
 }

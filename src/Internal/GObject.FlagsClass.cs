@@ -85,13 +85,13 @@ namespace GObject.Internal
 			if (this.IsClosed || this.IsInvalid)
 				throw new InvalidOperationException("Handle is closed or invalid");
 
-			// The array is a managed copy made by marshaling. Edits to its elements reach native
-			// memory only through SetValues.
+			// The array is a managed copy of the NValues records that Values points at. Edits to
+			// its elements reach native memory only through SetValues.
 			var data = Marshal.PtrToStructure<FlagsClassData>(this.handle);
-			return data.Values;
+			return GLib.Internal.StructArray.Copy<FlagsValueData>(data.Values, data.NValues);
 		}
 
-		public void SetValues(FlagsValueData[] value)
+		public unsafe void SetValues(FlagsValueData[] value)
 		{
 			if (this.IsClosed || this.IsInvalid)
 				throw new InvalidOperationException("Handle is closed or invalid");
@@ -99,7 +99,9 @@ namespace GObject.Internal
 			var data = Marshal.PtrToStructure<FlagsClassData>(this.handle);
 			// The header and mask are written back as they were read here, so a change made
 			// between the read and the write is lost.
-			data.Values = value;
+			// Values points at a new GLib copy of the array, which the record does not own.
+			fixed (FlagsValueData* values = value)
+				data.Values = GLib.Functions.Memdup2((IntPtr) values, (nuint) (value.Length * sizeof(FlagsValueData)));
 			Marshal.StructureToPtr<FlagsClassData>(data, this.handle, false);
 
 		}
@@ -253,5 +255,25 @@ namespace GObject.Internal
 		{
 			throw new Exception("UnownedHandle must not be freed");
 		}
+	}
+
+	/// <summary>
+	/// The native GFlagsClass, whose values field is a pointer to NValues records, field by field.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
+	public struct FlagsClassData
+	{
+		public TypeClassData GTypeClass;
+		public uint Mask;
+		public uint NValues;
+		public IntPtr Values;
+	}
+
+	public abstract class FlagsClassArrayHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => this.handle == IntPtr.Zero;
+
+		protected FlagsClassArrayHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+		{ }
 	}
 }

@@ -235,4 +235,23 @@ namespace GObject.Internal
 			throw new Exception("UnownedHandle must not be freed");
 		}
 	}
+
+	/// <summary>
+	/// The native GFlagsValue, field by field.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
+	public struct FlagsValueData
+	{
+		public uint Value;
+		public IntPtr ValueName;
+		public IntPtr ValueNick;
+	}
+
+	public abstract class FlagsValueArrayHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => this.handle == IntPtr.Zero;
+
+		protected FlagsValueArrayHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+		{ }
+	}
 }
