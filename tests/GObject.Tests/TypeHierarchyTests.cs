@@ -1,7 +1,7 @@
-namespace GObject.Tests;
-
 using Xunit;
 using static GObject.Functions;
+
+namespace GObject.Tests;
 
 public class TypeHierarchyTests
 {
