@@ -18,9 +18,60 @@ static unsafe class Native
     [DllImport(Lib, EntryPoint = "g_normalize_mode_get_type")]
     public static extern Type NormalizeModeGetType();
 
+    [DllImport(Module.GLibLibrary, EntryPoint = "g_variant_type_new")]
+    static extern IntPtr VariantTypeNew(string typeString);
+
+    [DllImport(Module.GLibLibrary, EntryPoint = "g_variant_new_int32")]
+    static extern IntPtr VariantNewInt32(int value);
+
+    public static GLib.VariantType VariantType(string typeString) =>
+        new(new GLib.Internal.VariantTypeOwnedHandle(VariantTypeNew(typeString)));
+
+    /// <summary>
+    /// A new int32 variant: the wrapper holds its floating reference.
+    /// </summary>
+    public static GLib.Variant Int32Variant(int value) =>
+        new(new GLib.Internal.VariantOwnedHandle(VariantNewInt32(value)));
+
+    [DllImport(Lib, EntryPoint = "g_value_init")]
+    static extern IntPtr ValueInit(IntPtr value, Type type);
+
     public static EnumClass EnumClassOf(Type type) =>
         new(new EnumClassUnownedHandle(GObject.Internal.Functions.TypeClassRef(type).DangerousGetHandle()).Copy());
 
     public static FlagsClass FlagsClassOf(Type type) =>
         new(new FlagsClassUnownedHandle(GObject.Internal.Functions.TypeClassRef(type).DangerousGetHandle()).Copy());
+
+    public static Type TypeOf(string name) => GObject.Functions.TypeFromName(name);
+
+    public static uint InstanceSizeOf(Type type)
+    {
+        GObject.Functions.TypeQuery(type, out var query);
+        return query.Handle.GetInstanceSize();
+    }
+
+    /// <summary>
+    /// count contiguous zeroed GValues, the first initialised to each given type in turn.
+    /// </summary>
+    public static Value Values(params Type[] types)
+    {
+        var size = Marshal.SizeOf<ValueData>();
+        var mem = GLib.Functions.MallocN((nuint) Math.Max(types.Length, 1), (nuint) size);
+        new Span<byte>((void*) mem, Math.Max(types.Length, 1) * size).Clear();
+        for (int i = 0; i < types.Length; i++)
+            ValueInit(mem + i * size, types[i]);
+        return new Value(new ValueOwnedHandle(mem));
+    }
+
+    /// <summary>
+    /// Writes the first data word of value i, as the g_value_set_* calls of its type would.
+    /// </summary>
+    public static void Set(Value values, int i, long data) =>
+        Marshal.WriteInt64(values.Handle.DangerousGetHandle() + i * Marshal.SizeOf<ValueData>() + 8, data);
+
+    public static void SetDouble(Value values, int i, double data) =>
+        Set(values, i, BitConverter.DoubleToInt64Bits(data));
+
+    public static long Get(Value values, int i = 0) =>
+        Marshal.ReadInt64(values.Handle.DangerousGetHandle() + i * Marshal.SizeOf<ValueData>() + 8);
 }
