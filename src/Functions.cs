@@ -2878,8 +2878,9 @@ namespace GObject {
 		public static GObject.TypeInstance TypeCreateInstance(GObject.Type type) 
 		{
 			// Pair each instance created here with TypeFreeInstance, and use this only for
-			// instantiatable fundamental types.
-			var result = new GObject.TypeInstance(GObject.Internal.Functions.TypeCreateInstance(type).Copy());
+			// instantiatable fundamental types. The wrapper holds the instance itself, unowned, so
+			// that TypeFreeInstance frees that instance once.
+			var result = new GObject.TypeInstance(GObject.Internal.Functions.TypeCreateInstance(type));
 			return result;
 		}
 

@@ -84,6 +84,25 @@ namespace GObject.Internal
 			data.InstanceSize = value;
 			Marshal.StructureToPtr<TypeInfoData>(data, this.handle, false);
 		}
+
+		public IntPtr GetInstanceInit()
+		{
+			if (this.IsClosed || this.IsInvalid)
+				throw new InvalidOperationException("Handle is closed or invalid");
+
+			var data = Marshal.PtrToStructure<TypeInfoData>(this.handle);
+			return data.InstanceInit;
+		}
+
+		public void SetInstanceInit(IntPtr value)
+		{
+			if (this.IsClosed || this.IsInvalid)
+				throw new InvalidOperationException("Handle is closed or invalid");
+
+			var data = Marshal.PtrToStructure<TypeInfoData>(this.handle);
+			data.InstanceInit = value;
+			Marshal.StructureToPtr<TypeInfoData>(data, this.handle, false);
+		}
 	}
 
 	public class TypeInfoOwnedHandle : TypeInfoHandle

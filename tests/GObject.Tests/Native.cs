@@ -51,6 +51,47 @@ static unsafe class Native
     }
 
     /// <summary>
+    /// Registers a subtype of parent with the library, its sizes from the library's TypeQuery.
+    /// </summary>
+    public static Type RegisterSubtype(Type parent, string name, IntPtr classInit = 0)
+    {
+        GObject.Functions.TypeQuery(parent, out var query);
+        var info = new TypeInfo(TypeInfoOwnedHandle.Create());
+        info.Handle.SetClassSize((ushort) query.Handle.GetClassSize());
+        info.Handle.SetInstanceSize((ushort) query.Handle.GetInstanceSize());
+        info.Handle.SetClassInit(classInit);
+        return GObject.Functions.TypeRegisterStatic(parent, name, info, TypeFlags.None);
+    }
+
+    /// <summary>
+    /// Registers a classed, instantiatable, derivable fundamental type with the library.
+    /// </summary>
+    public static Type RegisterFundamental(string name, IntPtr instanceInit = 0)
+    {
+        var info = new TypeInfo(TypeInfoOwnedHandle.Create());
+        info.Handle.SetClassSize((ushort) IntPtr.Size);
+        info.Handle.SetInstanceSize((ushort) (2 * IntPtr.Size));
+        info.Handle.SetInstanceInit(instanceInit);
+        var finfo = new TypeFundamentalInfo(TypeFundamentalInfoOwnedHandle.Create());
+        finfo.Handle.SetTypeFlags(1 | 2 | 4 | 8);
+        return GObject.Functions.TypeRegisterFundamental(GObject.Functions.TypeFundamentalNext(), name, info, finfo, TypeFlags.None);
+    }
+
+    [DllImport(Lib, EntryPoint = "g_object_new_with_properties")]
+    static extern IntPtr ObjectNew(Type type, uint nProperties, IntPtr names, IntPtr values);
+
+    [DllImport(Lib, EntryPoint = "g_object_unref")]
+    public static extern void ObjectUnref(IntPtr @object);
+
+    /// <summary>
+    /// A new instance of an object type, its one reference passed to the wrapper.
+    /// </summary>
+    public static Object NewObject(Type type) =>
+        GObject.Internal.InstanceWrapper.WrapHandle<Object>(ObjectNew(type, 0, 0, 0), true)!;
+
+    public static int RefCount(Object @object) => Marshal.ReadInt32(@object.Handle.DangerousGetHandle() + IntPtr.Size);
+
+    /// <summary>
     /// count contiguous zeroed GValues, the first initialised to each given type in turn.
     /// </summary>
     public static Value Values(params Type[] types)
