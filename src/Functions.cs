@@ -2378,7 +2378,7 @@ namespace GObject {
 			using var __detailedSignal = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(detailedSignal);
 			// When this returns false, signalIdP and detailP hold no usable id. With
 			// forceDetailQuark set, GLib creates a quark for the detail part if one does not exist
-			// yet. Otherwise an unknown detail makes the parse fail.
+			// yet. Otherwise a detail without a quark parses as detail 0.
 			var result = GObject.Internal.Functions.SignalParseName(__detailedSignal, itype, out signalIdP, out detailP, forceDetailQuark);
 			return result;
 		}

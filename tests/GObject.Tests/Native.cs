@@ -89,6 +89,29 @@ static unsafe class Native
     public static Object NewObject(Type type) =>
         GObject.Internal.InstanceWrapper.WrapHandle<Object>(ObjectNew(type, 0, 0, 0), true)!;
 
+    [DllImport(Lib, EntryPoint = "g_cclosure_new")]
+    static extern IntPtr CClosureNew(IntPtr callback, IntPtr userData, IntPtr destroyData);
+
+    /// <summary>
+    /// A C closure over a native callback, its floating reference sunk into the wrapper.
+    /// </summary>
+    public static Closure CClosure(IntPtr callback, IntPtr userData = 0) =>
+        new(new ClosureUnownedHandle(CClosureNew(callback, userData, 0)).OwnedCopy());
+
+    [DllImport(Lib, EntryPoint = "g_signal_emitv")]
+    static extern void SignalEmitv(ValueHandle instanceAndParams, uint signalId, GLib.Quark detail, IntPtr returnValue);
+
+    /// <summary>
+    /// Emits a signal of one pointer-sized argument on an object.
+    /// </summary>
+    public static void Emit(Object instance, uint signalId, GLib.Quark detail, Type argType, long arg)
+    {
+        var values = Values(TypeOf("GObject"), argType);
+        Set(values, 0, instance.Handle.DangerousGetHandle());
+        Set(values, 1, arg);
+        SignalEmitv(values.Handle, signalId, detail, 0);
+    }
+
     public static int RefCount(Object @object) => Marshal.ReadInt32(@object.Handle.DangerousGetHandle() + IntPtr.Size);
 
     /// <summary>
