@@ -258,7 +258,7 @@ namespace GObject.Internal
 	}
 
 	/// <summary>
-	/// The native GFlagsClass, whose values field is a pointer to NValues records, field by field.
+	/// The native GFlagsClass, field by field: Values is the pointer to its NValues records.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct FlagsClassData
