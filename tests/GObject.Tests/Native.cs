@@ -115,7 +115,7 @@ static unsafe class Native
     public static int RefCount(Object @object) => Marshal.ReadInt32(@object.Handle.DangerousGetHandle() + IntPtr.Size);
 
     /// <summary>
-    /// count contiguous zeroed GValues, the first initialised to each given type in turn.
+    /// Contiguous GValues, one initialised to each given type; one unset value for none.
     /// </summary>
     public static Value Values(params Type[] types)
     {
