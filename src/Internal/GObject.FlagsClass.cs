@@ -99,9 +99,11 @@ namespace GObject.Internal
 			var data = Marshal.PtrToStructure<FlagsClassData>(this.handle);
 			// The header and mask are written back as they were read here, so a change made
 			// between the read and the write is lost.
-			// Values points at a new GLib copy of the array, which the record does not own.
-			fixed (FlagsValueData* values = value)
-				data.Values = GLib.Functions.Memdup2((IntPtr) values, (nuint) (value.Length * sizeof(FlagsValueData)));
+			// Values points at a new GLib copy of the array followed by one zeroed record, where
+			// GLib's lookups stop. The record does not own that copy.
+			FlagsValueData[] terminated = [.. value, default];
+			fixed (FlagsValueData* values = terminated)
+				data.Values = GLib.Functions.Memdup2((IntPtr) values, (nuint) (terminated.Length * sizeof(FlagsValueData)));
 			Marshal.StructureToPtr<FlagsClassData>(data, this.handle, false);
 
 		}

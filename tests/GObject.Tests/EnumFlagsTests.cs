@@ -69,6 +69,9 @@ public class EnumFlagsTests
         flagsClass.Handle.SetValues(replaced);
         Assert.Equal(replaced, flagsClass.Handle.GetValues());
         Assert.Equal(16u, FlagsGetFirstValue(flagsClass, 17).Handle.GetValue());
+        var end = Marshal.PtrToStructure<FlagsClassData>(flagsClass.Handle.DangerousGetHandle()).Values + 2 * Marshal.SizeOf<FlagsValueData>();
+        Assert.Equal(default(FlagsValueData), Marshal.PtrToStructure<FlagsValueData>(end));
+        Assert.Null(FlagsGetFirstValue(flagsClass, 4));
     }
 
     [Fact]
