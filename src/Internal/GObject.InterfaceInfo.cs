@@ -20,6 +20,44 @@ namespace GObject.Internal
 
 		protected InterfaceInfoHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
 		{ }
+
+		public IntPtr GetInterfaceInit()
+		{
+			if (this.IsClosed || this.IsInvalid)
+				throw new InvalidOperationException("Handle is closed or invalid");
+
+			var data = Marshal.PtrToStructure<InterfaceInfoData>(this.handle);
+			return data.InterfaceInit;
+		}
+
+		public void SetInterfaceInit(IntPtr value)
+		{
+			if (this.IsClosed || this.IsInvalid)
+				throw new InvalidOperationException("Handle is closed or invalid");
+
+			var data = Marshal.PtrToStructure<InterfaceInfoData>(this.handle);
+			data.InterfaceInit = value;
+			Marshal.StructureToPtr<InterfaceInfoData>(data, this.handle, false);
+		}
+
+		public IntPtr GetInterfaceData()
+		{
+			if (this.IsClosed || this.IsInvalid)
+				throw new InvalidOperationException("Handle is closed or invalid");
+
+			var data = Marshal.PtrToStructure<InterfaceInfoData>(this.handle);
+			return data.InterfaceData;
+		}
+
+		public void SetInterfaceData(IntPtr value)
+		{
+			if (this.IsClosed || this.IsInvalid)
+				throw new InvalidOperationException("Handle is closed or invalid");
+
+			var data = Marshal.PtrToStructure<InterfaceInfoData>(this.handle);
+			data.InterfaceData = value;
+			Marshal.StructureToPtr<InterfaceInfoData>(data, this.handle, false);
+		}
 	}
 
 	public class InterfaceInfoOwnedHandle : InterfaceInfoHandle

@@ -68,6 +68,15 @@ public unsafe class TypeRegistrationTests
         Assert.Equal(PointerOf(Plugin), PointerOf(TypeInterfaceGetPlugin(implementor, iface)));
     }
 
+    static (Type Iface, Type Instance, IntPtr Data) ifaceInit;
+
+    [UnmanagedCallersOnly]
+    static void InitIface(IntPtr gIface, IntPtr data)
+    {
+        var header = Marshal.PtrToStructure<TypeInterfaceData>(gIface);
+        ifaceInit = (header.GType, header.GInstanceType, data);
+    }
+
     [Fact]
     public void RegistersAndImplementsInterfaces()
     {
@@ -78,13 +87,17 @@ public unsafe class TypeRegistrationTests
         Assert.Equal(GObjectType, TypeInterfaceInstantiatablePrerequisite(iface));
 
         var implementor = Native.RegisterSubtype(GObjectType, "TestIfaceImplementor");
-        TypeAddInterfaceStatic(implementor, iface, new InterfaceInfo(InterfaceInfoOwnedHandle.Create()));
+        var info = new InterfaceInfo(InterfaceInfoOwnedHandle.Create());
+        info.Handle.SetInterfaceInit((IntPtr) (delegate* unmanaged<IntPtr, IntPtr, void>) &InitIface);
+        info.Handle.SetInterfaceData(42);
+        TypeAddInterfaceStatic(implementor, iface, info);
         Assert.Equal(new[] { iface }, TypeInterfaces(implementor));
         Assert.True(TypeIsA(implementor, iface));
 
         var vtable = TypeInterfacePeek(TypeClassRef(implementor), iface);
         var data = Marshal.PtrToStructure<TypeInterfaceData>(vtable.Handle.DangerousGetHandle());
         Assert.Equal((iface, implementor), (data.GType, data.GInstanceType));
+        Assert.Equal((iface, implementor, (IntPtr) 42), ifaceInit);
         Assert.Null(TypeInterfacePeek(TypeClassRef(GObjectType), iface));
 
         var defaultIface = TypeDefaultInterfaceRef(iface);
