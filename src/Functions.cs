@@ -12,6 +12,13 @@ namespace GObject {
 	public static class Functions {
 
 		/// <summary>
+		/// The flags that let GLib keep a spec's name, nick and blurb buffers. Those buffers live
+		/// only until the method returns, so the ParamSpec calls drop these flags and GLib copies
+		/// the strings.
+		/// </summary>
+		private const GObject.ParamFlags StaticStrings = GObject.ParamFlags.StaticName | GObject.ParamFlags.StaticNick | GObject.ParamFlags.StaticBlurb;
+
+		/// <summary>
 		/// See g_boxed_copy
 		/// </summary>
 		/// <param name="boxedType">
@@ -897,7 +904,7 @@ namespace GObject {
 			using var __name = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
-			var result = GObject.Internal.Functions.ParamSpecBoolean(__name, __nick, __blurb, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecBoolean(__name, __nick, __blurb, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -928,7 +935,7 @@ namespace GObject {
 			using var __name = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
-			var result = GObject.Internal.Functions.ParamSpecBoxed(__name, __nick, __blurb, boxedType, flags);
+			var result = GObject.Internal.Functions.ParamSpecBoxed(__name, __nick, __blurb, boxedType, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -967,7 +974,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum. With sbyte the whole range is
 			// -128..127, so (-128, 127, 0) is the widest valid spec.
-			var result = GObject.Internal.Functions.ParamSpecChar(__name, __nick, __blurb, minimum, maximum, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecChar(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1006,7 +1013,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum. Example: (0.0, 1.0, 0.5) is
 			// accepted, while a default of 1.5 with those bounds is not.
-			var result = GObject.Internal.Functions.ParamSpecDouble(__name, __nick, __blurb, minimum, maximum, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecDouble(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1042,7 +1049,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// enumType must be a registered enum type, and defaultValue must be one of its member
 			// values. Otherwise GLib refuses to create the spec.
-			var result = GObject.Internal.Functions.ParamSpecEnum(__name, __nick, __blurb, enumType, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecEnum(__name, __nick, __blurb, enumType, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1078,7 +1085,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// defaultValue may contain only bits defined by flagsType. Example: with members 0b01
 			// and 0b10, a default of 0b11 is valid and 0b100 is not.
-			var result = GObject.Internal.Functions.ParamSpecFlags(__name, __nick, __blurb, flagsType, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecFlags(__name, __nick, __blurb, flagsType, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1116,7 +1123,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum in single precision.
-			var result = GObject.Internal.Functions.ParamSpecFloat(__name, __nick, __blurb, minimum, maximum, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecFloat(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1150,7 +1157,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// Values of this property must be isAType or derive from it. Passing the none type
 			// lifts that restriction.
-			var result = GObject.Internal.Functions.ParamSpecGtype(__name, __nick, __blurb, isAType, flags);
+			var result = GObject.Internal.Functions.ParamSpecGtype(__name, __nick, __blurb, isAType, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1189,7 +1196,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum. Example: (0, 100, 50) is valid, (0,
 			// 100, 150) is not.
-			var result = GObject.Internal.Functions.ParamSpecInt(__name, __nick, __blurb, minimum, maximum, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecInt(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1227,7 +1234,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// These pass through as 64-bit integers with no narrowing, unlike ParamSpecLong.
-			var result = GObject.Internal.Functions.ParamSpecInt64(__name, __nick, __blurb, minimum, maximum, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecInt64(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1269,7 +1276,7 @@ namespace GObject {
 			// example 3_000_000_000, and no spec is created. A C long is 32 bits on some
 			// platforms, so wherever that holds, minimum, maximum and defaultValue have a narrower
 			// usable range than System.Int64. ParamSpecInt64 takes the full 64-bit range.
-			var result = GObject.Internal.Functions.ParamSpecLong(__name, __nick, __blurb, new CLong(checked((nint) minimum)), new CLong(checked((nint) maximum)), new CLong(checked((nint) defaultValue)), flags);
+			var result = GObject.Internal.Functions.ParamSpecLong(__name, __nick, __blurb, new CLong(checked((nint) minimum)), new CLong(checked((nint) maximum)), new CLong(checked((nint) defaultValue)), flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1302,7 +1309,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// Values of this property must be instances of objectType or of a type derived from
 			// it.
-			var result = GObject.Internal.Functions.ParamSpecObject(__name, __nick, __blurb, objectType, flags);
+			var result = GObject.Internal.Functions.ParamSpecObject(__name, __nick, __blurb, objectType, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1357,7 +1364,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// paramType restricts values to specs of that param type or its subtypes.
-			var result = GObject.Internal.Functions.ParamSpecParam(__name, __nick, __blurb, paramType, flags);
+			var result = GObject.Internal.Functions.ParamSpecParam(__name, __nick, __blurb, paramType, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1385,7 +1392,7 @@ namespace GObject {
 			using var __name = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
-			var result = GObject.Internal.Functions.ParamSpecPointer(__name, __nick, __blurb, flags);
+			var result = GObject.Internal.Functions.ParamSpecPointer(__name, __nick, __blurb, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1419,7 +1426,7 @@ namespace GObject {
 			// defaultValue uses the nullable handle, so a null default string is passed through as
 			// NULL.
 			using var __defaultValue = GLib.Internal.NullableUtf8StringOwnedHandle.Create(defaultValue);
-			var result = GObject.Internal.Functions.ParamSpecString(__name, __nick, __blurb, __defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecString(__name, __nick, __blurb, __defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1457,7 +1464,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum within 0..255.
-			var result = GObject.Internal.Functions.ParamSpecUchar(__name, __nick, __blurb, minimum, maximum, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecUchar(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1495,7 +1502,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum over the full 32-bit unsigned range.
-			var result = GObject.Internal.Functions.ParamSpecUint(__name, __nick, __blurb, minimum, maximum, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecUint(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1534,7 +1541,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// These pass through as 64-bit unsigned integers with no narrowing, unlike
 			// ParamSpecUlong.
-			var result = GObject.Internal.Functions.ParamSpecUint64(__name, __nick, __blurb, minimum, maximum, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecUint64(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1574,7 +1581,7 @@ namespace GObject {
 			// Each ulong goes through a checked cast to nuint before it becomes a C unsigned long.
 			// In a 32-bit process any value above 4_294_967_295 throws OverflowException instead
 			// of being truncated into a different bound. ParamSpecUint64 has no such limit.
-			var result = GObject.Internal.Functions.ParamSpecUlong(__name, __nick, __blurb, new CULong(checked((nuint) minimum)), new CULong(checked((nuint) maximum)), new CULong(checked((nuint) defaultValue)), flags);
+			var result = GObject.Internal.Functions.ParamSpecUlong(__name, __nick, __blurb, new CULong(checked((nuint) minimum)), new CULong(checked((nuint) maximum)), new CULong(checked((nuint) defaultValue)), flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1606,7 +1613,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// defaultValue is a Unicode code point, for example 0x41 for 'A', not a UTF-16 unit.
-			var result = GObject.Internal.Functions.ParamSpecUnichar(__name, __nick, __blurb, defaultValue, flags);
+			var result = GObject.Internal.Functions.ParamSpecUnichar(__name, __nick, __blurb, defaultValue, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1639,7 +1646,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// elementSpec is dereferenced for its handle, so a null reference throws here. It
 			// describes each element of the array.
-			var result = GObject.Internal.Functions.ParamSpecValueArray(__name, __nick, __blurb, elementSpec.Handle, flags);
+			var result = GObject.Internal.Functions.ParamSpecValueArray(__name, __nick, __blurb, elementSpec.Handle, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}
@@ -1677,7 +1684,7 @@ namespace GObject {
 			// A null defaultValue becomes the null variant handle, which GLib accepts as "no
 			// default". type has no such fallback and must be non-null. A non-null defaultValue
 			// must be of that variant type.
-			var result = GObject.Internal.Functions.ParamSpecVariant(__name, __nick, __blurb, type.Handle, defaultValue?.Handle.UnownedCopy() ?? GLib.Internal.VariantUnownedHandle.NullHandle, flags);
+			var result = GObject.Internal.Functions.ParamSpecVariant(__name, __nick, __blurb, type.Handle, defaultValue?.Handle.UnownedCopy() ?? GLib.Internal.VariantUnownedHandle.NullHandle, flags & ~StaticStrings);
 			var result_ = new GObject.ParamSpec(result);
 			return result_;
 		}

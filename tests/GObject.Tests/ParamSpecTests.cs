@@ -57,6 +57,9 @@ public class ParamSpecTests
         Assert.Equal((1u, 0L), (fields.RefCount, fields.Qdata & 2));
         Assert.Equal(("GParamInt", "3", "10"), (TypeNameOf(intSpec), DefaultOf(intSpec), Clamp(intSpec, int.MaxValue)));
 
+        fields = Fields(ParamSpecInt("static-count", "Static", "Kept by GLib", 0, 1, 0, ParamFlags.Readable | ParamFlags.StaticName | ParamFlags.StaticNick | ParamFlags.StaticBlurb));
+        Assert.Equal(("static-count", "Static", "Kept by GLib"), (Marshal.PtrToStringUTF8(fields.Name), Marshal.PtrToStringUTF8(fields.Nick), Marshal.PtrToStringUTF8(fields.Blurb)));
+
         var normalizeMode = Native.NormalizeModeGetType();
         var ioCondition = Native.IoConditionGetType();
         var cases = new (ParamSpec Spec, string TypeName, string Default, string? Clamped, long Above)[]
