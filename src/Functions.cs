@@ -697,12 +697,12 @@ namespace GObject {
 		/// </returns>
 		public static GObject.EnumValue EnumGetValue(GObject.EnumClass enumClass, int value) 
 		{
-			var enumValueIntPtr = GObject.Internal.Functions.EnumGetValue(enumClass.Handle, value);
+			var enumValueUnownedHandle = GObject.Internal.Functions.EnumGetValue(enumClass.Handle, value);
 			// GLib returns NULL when no member has this numeric value, and that case yields null
 			// here. The members belong to the enum class, so enumClass must stay alive while the
 			// result is used.
-			if (!enumValueIntPtr.IsInvalid) {
-				return new GObject.EnumValue(enumValueIntPtr.Copy());
+			if (!enumValueUnownedHandle.IsInvalid) {
+				return new GObject.EnumValue(enumValueUnownedHandle.Copy());
 			} else {
 				return null;
 			}
@@ -767,12 +767,11 @@ namespace GObject {
 		[Version("2.54")]
 		public static string EnumToString(GObject.Type gEnumType, int value) 
 		{
-			var enumStringIntPtr = GObject.Internal.Functions.EnumToString(gEnumType, value);
+			var enumStringOwnedHandle = GObject.Internal.Functions.EnumToString(gEnumType, value);
 			// g_enum_to_string always returns text, so the non-nullable handle is used. A value
 			// that matches no member still produces its numeric value as text, for example 42
 			// becomes "42".
-			var ret = ((GLib.Internal.NonNullableUtf8StringHandle) enumStringIntPtr).ConvertToString();
-			return ret;
+			return enumStringOwnedHandle.ConvertToString();
 		}
 
 		/// <summary>
@@ -793,9 +792,9 @@ namespace GObject {
 			// returns a member defined as 0, if the type has one. Example: with members 0b0010 and
 			// 0b0100 and value 0b0110, the one listed first is returned. With no match the result
 			// is null.
-			var flagsValueIntPtr = GObject.Internal.Functions.FlagsGetFirstValue(flagsClass.Handle, value);
-			if (!flagsValueIntPtr.IsInvalid) {
-				return new GObject.FlagsValue(flagsValueIntPtr.Copy());
+			var flagsValueUnownedHandle = GObject.Internal.Functions.FlagsGetFirstValue(flagsClass.Handle, value);
+			if (!flagsValueUnownedHandle.IsInvalid) {
+				return new GObject.FlagsValue(flagsValueUnownedHandle.Copy());
 			} else {
 				return null;
 			}
@@ -856,11 +855,10 @@ namespace GObject {
 		[Version("2.54")]
 		public static string FlagsToString(GObject.Type flagsType, uint value) 
 		{
-			var flagsStringIntPtr = GObject.Internal.Functions.FlagsToString(flagsType, value);
+			var flagsStringOwnedHandle = GObject.Internal.Functions.FlagsToString(flagsType, value);
 			// g_flags_to_string always returns text. Several set members are joined with " | ",
 			// and bits that match no member still show up in the result rather than being dropped.
-			var ret = ((GLib.Internal.NonNullableUtf8StringHandle) flagsStringIntPtr).ConvertToString();
-			return ret;
+			return flagsStringOwnedHandle.ConvertToString();
 		}
 
 		/// <summary>
@@ -905,8 +903,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			var result = GObject.Internal.Functions.ParamSpecBoolean(__name, __nick, __blurb, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -936,8 +933,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			var result = GObject.Internal.Functions.ParamSpecBoxed(__name, __nick, __blurb, boxedType, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -975,8 +971,7 @@ namespace GObject {
 			// GLib requires minimum ≤ defaultValue ≤ maximum. With sbyte the whole range is
 			// -128..127, so (-128, 127, 0) is the widest valid spec.
 			var result = GObject.Internal.Functions.ParamSpecChar(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1014,8 +1009,7 @@ namespace GObject {
 			// GLib requires minimum ≤ defaultValue ≤ maximum. Example: (0.0, 1.0, 0.5) is
 			// accepted, while a default of 1.5 with those bounds is not.
 			var result = GObject.Internal.Functions.ParamSpecDouble(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1050,8 +1044,7 @@ namespace GObject {
 			// enumType must be a registered enum type, and defaultValue must be one of its member
 			// values. Otherwise GLib refuses to create the spec.
 			var result = GObject.Internal.Functions.ParamSpecEnum(__name, __nick, __blurb, enumType, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1086,8 +1079,7 @@ namespace GObject {
 			// defaultValue may contain only bits defined by flagsType. Example: with members 0b01
 			// and 0b10, a default of 0b11 is valid and 0b100 is not.
 			var result = GObject.Internal.Functions.ParamSpecFlags(__name, __nick, __blurb, flagsType, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1124,8 +1116,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum in single precision.
 			var result = GObject.Internal.Functions.ParamSpecFloat(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1158,8 +1149,7 @@ namespace GObject {
 			// Values of this property must be isAType or derive from it. Passing the none type
 			// lifts that restriction.
 			var result = GObject.Internal.Functions.ParamSpecGtype(__name, __nick, __blurb, isAType, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1197,8 +1187,7 @@ namespace GObject {
 			// GLib requires minimum ≤ defaultValue ≤ maximum. Example: (0, 100, 50) is valid, (0,
 			// 100, 150) is not.
 			var result = GObject.Internal.Functions.ParamSpecInt(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1235,8 +1224,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// These pass through as 64-bit integers with no narrowing, unlike ParamSpecLong.
 			var result = GObject.Internal.Functions.ParamSpecInt64(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1277,8 +1265,7 @@ namespace GObject {
 			// platforms, so wherever that holds, minimum, maximum and defaultValue have a narrower
 			// usable range than System.Int64. ParamSpecInt64 takes the full 64-bit range.
 			var result = GObject.Internal.Functions.ParamSpecLong(__name, __nick, __blurb, new CLong(checked((nint) minimum)), new CLong(checked((nint) maximum)), new CLong(checked((nint) defaultValue)), flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1310,8 +1297,7 @@ namespace GObject {
 			// Values of this property must be instances of objectType or of a type derived from
 			// it.
 			var result = GObject.Internal.Functions.ParamSpecObject(__name, __nick, __blurb, objectType, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1333,8 +1319,7 @@ namespace GObject {
 			// The new spec takes only its name from here. Type, flags, default and range all come
 			// from overridden, which must belong to a parent class or an interface.
 			var result = GObject.Internal.Functions.ParamSpecOverride(__name, overridden.Handle);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1365,8 +1350,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// paramType restricts values to specs of that param type or its subtypes.
 			var result = GObject.Internal.Functions.ParamSpecParam(__name, __nick, __blurb, paramType, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1393,8 +1377,7 @@ namespace GObject {
 			using var __nick = GLib.Internal.NullableUtf8StringOwnedHandle.Create(nick);
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			var result = GObject.Internal.Functions.ParamSpecPointer(__name, __nick, __blurb, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1427,8 +1410,7 @@ namespace GObject {
 			// NULL.
 			using var __defaultValue = GLib.Internal.NullableUtf8StringOwnedHandle.Create(defaultValue);
 			var result = GObject.Internal.Functions.ParamSpecString(__name, __nick, __blurb, __defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1465,8 +1447,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum within 0..255.
 			var result = GObject.Internal.Functions.ParamSpecUchar(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1503,8 +1484,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// GLib requires minimum ≤ defaultValue ≤ maximum over the full 32-bit unsigned range.
 			var result = GObject.Internal.Functions.ParamSpecUint(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1542,8 +1522,7 @@ namespace GObject {
 			// These pass through as 64-bit unsigned integers with no narrowing, unlike
 			// ParamSpecUlong.
 			var result = GObject.Internal.Functions.ParamSpecUint64(__name, __nick, __blurb, minimum, maximum, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1582,8 +1561,7 @@ namespace GObject {
 			// In a 32-bit process any value above 4_294_967_295 throws OverflowException instead
 			// of being truncated into a different bound. ParamSpecUint64 has no such limit.
 			var result = GObject.Internal.Functions.ParamSpecUlong(__name, __nick, __blurb, new CULong(checked((nuint) minimum)), new CULong(checked((nuint) maximum)), new CULong(checked((nuint) defaultValue)), flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1614,8 +1592,7 @@ namespace GObject {
 			using var __blurb = GLib.Internal.NullableUtf8StringOwnedHandle.Create(blurb);
 			// defaultValue is a Unicode code point, for example 0x41 for 'A', not a UTF-16 unit.
 			var result = GObject.Internal.Functions.ParamSpecUnichar(__name, __nick, __blurb, defaultValue, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1647,8 +1624,7 @@ namespace GObject {
 			// elementSpec is dereferenced for its handle, so a null reference throws here. It
 			// describes each element of the array.
 			var result = GObject.Internal.Functions.ParamSpecValueArray(__name, __nick, __blurb, elementSpec.Handle, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -1685,8 +1661,7 @@ namespace GObject {
 			// default". type has no such fallback and must be non-null. A non-null defaultValue
 			// must be of that variant type.
 			var result = GObject.Internal.Functions.ParamSpecVariant(__name, __nick, __blurb, type.Handle, defaultValue?.Handle.UnownedCopy() ?? GLib.Internal.VariantUnownedHandle.NullHandle, flags & ~StaticStrings);
-			var result_ = new GObject.ParamSpec(result);
-			return result_;
+			return new GObject.ParamSpec(result);
 		}
 
 		/// <summary>
@@ -2028,9 +2003,9 @@ namespace GObject {
 		{
 			// There is an invocation hint only while a signal is being emitted on instance.
 			// Outside an emission the handle is invalid and the result is null.
-			var signalInvocationHintIntPtr = GObject.Internal.Functions.SignalGetInvocationHint(instance.Handle.DangerousGetHandle());
-			if (!signalInvocationHintIntPtr.IsInvalid) {
-				return new GObject.SignalInvocationHint(signalInvocationHintIntPtr.Copy());
+			var signalInvocationHintUnownedHandle = GObject.Internal.Functions.SignalGetInvocationHint(instance.Handle.DangerousGetHandle());
+			if (!signalInvocationHintUnownedHandle.IsInvalid) {
+				return new GObject.SignalInvocationHint(signalInvocationHintUnownedHandle.Copy());
 			} else {
 				return null;
 			}
@@ -2333,11 +2308,10 @@ namespace GObject {
 		/// </returns>
 		public static string SignalName(uint signalId) 
 		{
-			var retIntPtr = GObject.Internal.Functions.SignalName(signalId);
+			var signalNameUnownedHandle = GObject.Internal.Functions.SignalName(signalId);
 			// The nullable string handle is used because GLib returns NULL for a signal id that
 			// names no signal. This method can therefore return null, unlike TypeNameFromClass.
-			var ret = ((GLib.Internal.NullableUtf8StringHandle) retIntPtr).ConvertToString();
-			return ret;
+			return signalNameUnownedHandle.ConvertToString();
 		}
 
 		/// <summary>
@@ -2523,9 +2497,8 @@ namespace GObject {
 		/// </returns>
 		public static string StrdupValueContents(GObject.Value value) 
 		{
-			var retIntPtr = GObject.Internal.Functions.StrdupValueContents(value.Handle);
-			var ret = ((GLib.Internal.NonNullableUtf8StringHandle) retIntPtr).ConvertToString();
-			return ret;
+			var valueContentsOwnedHandle = GObject.Internal.Functions.StrdupValueContents(value.Handle);
+			return valueContentsOwnedHandle.ConvertToString();
 		}
 
 		/// <summary>
@@ -3073,8 +3046,7 @@ namespace GObject {
 		public static GObject.TypePlugin TypeGetPlugin(GObject.Type type) 
 		{
 			var result = GObject.Internal.Functions.TypeGetPlugin(type);
-			var result_ = (TypePlugin)GObject.Internal.InstanceWrapper.WrapHandle<TypePluginHelper>(result, false);
-			return result_;
+			return GObject.Internal.InstanceWrapper.WrapHandle<TypePluginHelper>(result, false);
 		}
 
 		/// <summary>
@@ -3160,8 +3132,7 @@ namespace GObject {
 		public static GObject.TypePlugin TypeInterfaceGetPlugin(GObject.Type instanceType, GObject.Type interfaceType) 
 		{
 			var result = GObject.Internal.Functions.TypeInterfaceGetPlugin(instanceType, interfaceType);
-			var result_ = (TypePlugin)GObject.Internal.InstanceWrapper.WrapHandle<TypePluginHelper>(result, false);
-			return result_;
+			return GObject.Internal.InstanceWrapper.WrapHandle<TypePluginHelper>(result, false);
 		}
 
 		/// <summary>
@@ -3277,11 +3248,10 @@ namespace GObject {
 		/// </returns>
 		public static string TypeName(GObject.Type type) 
 		{
-			var retIntPtr = GObject.Internal.Functions.TypeName(type);
+			var typeNameUnownedHandle = GObject.Internal.Functions.TypeName(type);
 			// The nullable handle is used because GLib returns NULL for a type that is not
 			// registered, so a null result means "no such type".
-			var ret = ((GLib.Internal.NullableUtf8StringHandle) retIntPtr).ConvertToString();
-			return ret;
+			return typeNameUnownedHandle.ConvertToString();
 		}
 
 		/// <summary>
@@ -3295,11 +3265,10 @@ namespace GObject {
 		/// </returns>
 		public static string TypeNameFromClass(GObject.TypeClass gClass) 
 		{
-			var retIntPtr = GObject.Internal.Functions.TypeNameFromClass(gClass.Handle);
+			var typeNameUnownedHandle = GObject.Internal.Functions.TypeNameFromClass(gClass.Handle);
 			// A class always has a type name, so the non-nullable string handle is used and the
 			// result is never treated as missing.
-			var ret = ((GLib.Internal.NonNullableUtf8StringHandle) retIntPtr).ConvertToString();
-			return ret;
+			return typeNameUnownedHandle.ConvertToString();
 		}
 
 		/// <summary>
@@ -3313,11 +3282,10 @@ namespace GObject {
 		/// </returns>
 		public static string TypeNameFromInstance(GObject.TypeInstance instance) 
 		{
-			var retIntPtr = GObject.Internal.Functions.TypeNameFromInstance(instance.Handle);
+			var typeNameUnownedHandle = GObject.Internal.Functions.TypeNameFromInstance(instance.Handle);
 			// instance must be a live type instance. Its class always has a name, so the
 			// non-nullable handle is used.
-			var ret = ((GLib.Internal.NonNullableUtf8StringHandle) retIntPtr).ConvertToString();
-			return ret;
+			return typeNameUnownedHandle.ConvertToString();
 		}
 
 		/// <summary>
